@@ -7,6 +7,19 @@ namespace Ch12_CreateAControlFromScratch
     // is held down on it. 'pressed' and 'dispText' are its member variables.
     public partial class UserControl1 : UserControl
     {
+        private System.ComponentModel.IContainer components = null;
+        private bool pressed = false;
+        private string dispText;
+
+        public UserControl1()
+        {
+            InitializeComponent();
+            Load += UserControl1_Load;
+            Paint += UserControl1_Paint;
+            MouseDown += UserControl1_MouseDown;
+            MouseUp += UserControl1_MouseUp;
+        }
+
         // Release the designer container when the control is destroyed.
         protected override void Dispose(bool disposing)
         {
@@ -40,6 +53,14 @@ namespace Ch12_CreateAControlFromScratch
         {
             pressed = false;  // release the pressed state ...
             Invalidate();     // ... and repaint
+        }
+
+        // Draw the text over a border that is sunken while the mouse is held down.
+        private void UserControl1_Paint(object sender, PaintEventArgs e)
+        {
+            ControlPaint.DrawBorder3D(e.Graphics, ClientRectangle, pressed ? Border3DStyle.Sunken : Border3DStyle.Raised);
+            TextRenderer.DrawText(e.Graphics, dispText, Font, ClientRectangle, ForeColor,
+                TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter);
         }
 
         // Text shown on the control. Setting it stores the text and repaints so the
