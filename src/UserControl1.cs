@@ -32,15 +32,6 @@ namespace Ch12_CreateAControlFromScratch
             base.Dispose(disposing);
         }
 
-        private void InitializeComponent()
-        {
-            Name = "UserControl1";
-        }
-
-        private void UserControl1_Load(object sender, EventArgs e)
-        {
-        }
-
         private void UserControl1_MouseDown(object sender, MouseEventArgs e)
         {
             // Invalidate only queues a repaint, so the flag must already hold its new value when

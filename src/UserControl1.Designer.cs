@@ -3,7 +3,7 @@ using System.Windows.Forms;
 
 namespace Ch12_CreateAControlFromScratch
 {
-    public class _Deleted : UserControl
+    public partial class UserControl1
     {
         /// <summary>
         /// Sets only the control's name. It creates no child controls and wires no events here.
